@@ -1,5 +1,7 @@
 // Renders the Header module through the example host, as the portal invokes it.
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.AspNetCore.Mvc.ViewComponents;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 public class HeaderTests(WebApplicationFactory<Program> factory) : IClassFixture<WebApplicationFactory<Program>>
@@ -21,4 +23,8 @@ public class HeaderTests(WebApplicationFactory<Program> factory) : IClassFixture
         var html = await Render("""{"Title":"Sport","ViewName":""}""");
         Assert.Contains("<h1>Sport</h1>", html);
     }
+
+    [Fact]
+    public void NameHeaderSelectsOneComponent() =>
+        Assert.NotNull(factory.Services.GetRequiredService<IViewComponentSelector>().SelectComponent("Header"));
 }

@@ -13,6 +13,7 @@ using GALREVAN.PortalMng.Business;
 
 namespace GALREVAN.PortalModules.Header.Components
 {
+    [ViewComponent(Name = "ComponentsHeader")]
     public class HeaderViewComponent : BaseModuleComponent
     {
         public HeaderViewComponent(IServiceProvider serviceProvider, IPluginCatalog pluginCatalog, IPortalSettingService portalSettingService) :
