@@ -26,15 +26,15 @@ namespace GALREVAN.PortalModules.Header.Components
 
             // Mapping has to come before the settings are assigned, because the base model has no
             // slot to carry them.
-            var ss = AutoMapperUtils.AutoMap<ModuleViewModel, HeaderViewModel>(vm);
+            var viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, HeaderViewModel>(vm);
 
             var portalSetting = await GetPortalSetting();
 
-            ss.PortalSetting = portalSetting;
+            viewModel.PortalSetting = portalSetting;
 
-            var viewPath = GetViewPath(ss, "Header", "HeaderDefault.cshtml");
+            var viewPath = GetViewPath(viewModel, "Header", "HeaderDefault.cshtml");
 
-            return View(viewPath, ss);
+            return View(viewPath, viewModel);
         }
     }
 }
