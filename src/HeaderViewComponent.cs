@@ -23,8 +23,8 @@ namespace GALREVAN.PortalModules.Header
 
         public async override Task<IViewComponentResult> InvokeAsync(string moduleConfig)
         {
-            var moduView = await Process(moduleConfig);
-            var viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, HeaderViewModel>(moduView);
+            var moduleViewModel = await Process(moduleConfig);
+            var viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, HeaderViewModel>(moduleViewModel);
 
             // Get portal setting
             var portalSetting = await this.GetPortalSetting();
@@ -33,7 +33,7 @@ namespace GALREVAN.PortalModules.Header
             viewModel.PortalSetting = portalSetting;
 
             //Lay duong dan view
-            var viewPath = this.GetViewPath((ModuleViewModel)viewModel, "Header", "~/Views/PortalModules/Header/HeaderDefault.cshtml");
+            var viewPath = this.GetViewPath(viewModel, "Header", "~/Views/PortalModules/Header/HeaderDefault.cshtml");
             //// kiem tra view path
             if (!string.IsNullOrEmpty(viewPath))
             {
